@@ -69,7 +69,7 @@ namespace wuliu
         {
             OrderForm o = new OrderForm();
             o.LoginUserID = this.LoginUserID;
-            o.ShowDialog();
+            o.ShowDialog(this);
         }
 
         /// <summary>

@@ -128,7 +128,7 @@ namespace wuliu
         /// <returns></returns>
         public bool DeleteOrder(string OrderID)
         {
-            int i = conn.Execute("DELETE FROM [" + Conn.AppPrefix + "D_PrintTem] WHERE ID=" + zalrenia.Text.ToInt32(OrderID));
+            int i = conn.Execute("DELETE FROM [" + Conn.AppPrefix + "D_Orders] WHERE ID=" + zalrenia.Text.ToInt32(OrderID));
             return i > 0;
         }
 

@@ -79,7 +79,7 @@ namespace wuliu.Tests
         public void LocalOrderPrintsTheSelectedOrderThroughItsOwner()
         {
             Add("YD001", "广州");
-            new Conn().Execute("INSERT INTO [D_PrintTem](ID,pType,isDefault,TemContent) VALUES(1,0,1,'LODOP.ADD_PRINT_TEXT(0,0,100,20,\"{$OrderCode}\");')");
+            main.LoadSeting("{\"PrintTem\":[{\"ID\":1,\"pType\":0,\"isDefault\":1,\"TemContent\":\"LODOP.ADD_PRINT_TEXT(0,0,100,20,\\\"{$OrderCode}\\\");\"}]}");
             int browsers = main.Controls.OfType<WebBrowser>().Count();
 
             Modal m = Modal.Run(main.LocalOrder, f =>

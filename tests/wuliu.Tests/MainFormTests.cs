@@ -27,6 +27,17 @@ namespace wuliu.Tests
         }
 
         [Fact]
+        public void ShownMainFormIsThePagesExternalObject()
+        {
+            main.Show();
+            WebBrowser page = main.Controls.OfType<WebBrowser>().Single();
+            main.Close();
+
+            Assert.Equal("物流管理软件", main.Text);
+            Assert.Same(main, page.ObjectForScripting);
+        }
+
+        [Fact]
         public void SetUserIDThenOrdersAddStoresTheOrderWithThatUserAndItsJson()
         {
             main.SetUserID("42");

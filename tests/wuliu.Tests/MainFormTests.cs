@@ -101,7 +101,7 @@ namespace wuliu.Tests
             Modal m = Modal.Run(() => main.OrderPrint(id.ToString()));
 
             Assert.Equal(new[] { "打印失败，缺少打印模板！" }, m.Messages);
-            Assert.Empty(main.Controls.OfType<WebBrowser>().Where(b => b.Dock != DockStyle.Fill));
+            Assert.DoesNotContain(main.Controls.OfType<WebBrowser>(), b => b.Dock != DockStyle.Fill);
         }
 
         [Fact]
@@ -117,7 +117,7 @@ namespace wuliu.Tests
             print.OrderTable = new Orders().GetDataByID(id);
             print.PrintTemTable = Table("D_PrintTem");
 
-            Assert.Single(main.Controls.OfType<WebBrowser>().Where(b => b.Dock != DockStyle.Fill));
+            Assert.Single(main.Controls.OfType<WebBrowser>(), b => b.Dock != DockStyle.Fill);
             Assert.Equal("T(\"YD001\",\"张三\",\"2026年12月05日09时30分\",\"提货方付\",\"ZD9\",\"1234.50\",1254.50);"
                 + "D(\"零\",\"壹\",\"贰\",\"伍\",\"肆\",\"伍\",\"零\");LODOP.NEWPAGEA();\n", print.GetJS());
         }

@@ -74,19 +74,20 @@ namespace wuliu
                 sqlwhere += "AND Destination LIKE '%'+@Destination+'%' ";
                 al.Add(conn.CreateParameter("@Destination", DbType.String, Destination.Trim()));
             }
-            // The date bounds are written into the SQL as text from DateTime.ToString in the
-            // current culture, not passed as parameters. The database has to be able to read that
-            // format. DateDiff(unit, SendDate, start) <= 0 keeps orders whose SendDate is at or
-            // after the start, counted in whole Conn.dd units.
+            // The date bounds are passed as DateTime parameters, so the database never reads
+            // them as culture text. DateDiff(unit, SendDate, start) <= 0 keeps orders whose
+            // SendDate is at or after the start, counted in whole Conn.dd units.
             if (StartSendTime != null)
             {
-                sqlwhere += "AND DateDiff(" + Conn.dd + ",SendDate,'" + StartSendTime + "')<=0 ";
+                sqlwhere += "AND DateDiff(" + Conn.dd + ",SendDate,@StartSendTime)<=0 ";
+                al.Add(conn.CreateParameter("@StartSendTime", DbType.DateTime, StartSendTime));
             }
             // DateDiff(unit, SendDate, end) >= 0 keeps orders whose SendDate is at or before the
             // end, so both bounds are inclusive at Conn.dd granularity.
             if (EndSendTime != null)
             {
-                sqlwhere += "AND DateDiff(" + Conn.dd + ",SendDate,'" + EndSendTime + "')>=0 ";
+                sqlwhere += "AND DateDiff(" + Conn.dd + ",SendDate,@EndSendTime)>=0 ";
+                al.Add(conn.CreateParameter("@EndSendTime", DbType.DateTime, EndSendTime));
             }
             if (sqlwhere != "")
             {
@@ -104,8 +105,7 @@ namespace wuliu
             if (fields == "") fields = "*";
             DataTable dt = new DataTable();
             
-            // Only the text filters create parameters. A search by date range alone therefore
-            // takes the branch without parameters, even though sqlwhere is not empty.
+            // With no filter there are no parameters, and the branch without them is taken.
             if (al.Count > 0)
             {
                 paras = new IDbDataParameter[al.Count];

@@ -32,7 +32,7 @@ namespace SqlServerStandIn
 
     /// <summary>
     /// T-SQL 的 DateDiff(dd, 开始, 结束)：两个日期之间跨过的天数。
-    /// 日期文本按当前区域读，与 SQL Server 读程序写入的日期文本相同。
+    /// 日期文本与 SQL Server 默认语言 us_english 一样按月/日/年读，不看程序所在机器的区域。
     /// </summary>
     [SqliteFunction(Name = "DateDiff", Arguments = 3, FuncType = FunctionType.Scalar)]
     public class DateDiffFunction : SqliteFunction
@@ -42,8 +42,8 @@ namespace SqlServerStandIn
             if (args[1] is DBNull || args[2] is DBNull) return DBNull.Value;
             if (!string.Equals(args[0].ToString(), "dd", StringComparison.OrdinalIgnoreCase))
                 throw new NotSupportedException("DateDiff 只支持 dd");
-            DateTime start = Convert.ToDateTime(args[1], CultureInfo.CurrentCulture);
-            DateTime end = Convert.ToDateTime(args[2], CultureInfo.CurrentCulture);
+            DateTime start = Convert.ToDateTime(args[1], CultureInfo.InvariantCulture);
+            DateTime end = Convert.ToDateTime(args[2], CultureInfo.InvariantCulture);
             return (end.Date - start.Date).Days;
         }
     }

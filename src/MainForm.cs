@@ -38,7 +38,7 @@ namespace wuliu
         private void MainForm_Load(object sender, EventArgs e)
         {
             webBrowser1.ScriptErrorsSuppressed = true;
-            webBrowser1.Url = new Uri("http://www.logistics-portal.example/Member/Delivery/Login.aspx");
+            webBrowser1.Url = new Uri("https://www.logistics-portal.example/Member/Delivery/Login.aspx");
             webBrowser1.ObjectForScripting = this;
             webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(webBrowser1_DocumentCompleted);
         }
@@ -228,6 +228,7 @@ namespace wuliu
                     conn.Execute("UPDATE [" + Conn.AppPrefix + "D_OrderMust] SET ReMark=@ReMark WHERE UserID=" + uid, new IDbDataParameter[] { (conn.CreateParameter("@ReMark", DbType.String, Remark)) });
 
                 }
+                _remark = "";
             }
             //打印模板
             JArray its1 = (JArray)jobject.GetValue("PrintTem");
@@ -452,7 +453,7 @@ namespace wuliu
                     backInt = WriteErrMsg("", "请输入印刷单号！", "");
                     return 0;
                 }
-                if (CarCode2 == "" && getMust("CarCode"))
+                if (CarCode == "" && getMust("CarCode"))
                 {
                     backInt = WriteErrMsg("", "请输入车牌号！", "");
                     return 0;

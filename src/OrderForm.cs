@@ -31,8 +31,6 @@ namespace wuliu
             {
                 if (c is TextBox) order[c.Name.Substring(3)] = c.Text;
             }
-            // OrdersAdd 的必填检查读 CarCode2，保存读 CarCode
-            order["CarCode2"] = txtCarCode.Text;
 
             int id = ((MainForm)this.Owner).OrdersAdd(order.ToString());
             if (id > 0) this.Close();

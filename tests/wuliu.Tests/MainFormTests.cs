@@ -74,6 +74,25 @@ namespace wuliu.Tests
         }
 
         [Fact]
+        public void OrdersAddWithARequiredPlateTakesThePlateOrTheLoadingPlate()
+        {
+            main.LoadSeting(@"{""OrderMust"":{""UserID"":42,""ReMark"":""CarCode""}}");
+            int plate = 0, loadingPlate = 0, none = 1;
+
+            Modal m = Modal.Run(() =>
+            {
+                plate = main.OrdersAdd(Order.Replace("{", @"{""CarCode"":""粤A12345"","));
+                loadingPlate = main.OrdersAdd(Order.Replace("YD001", "YD002").Replace("{", @"{""CarCode2"":""粤B54321"",""zhuangche"":""1"","));
+                none = main.OrdersAdd(Order.Replace("YD001", "YD003"));
+            });
+
+            Assert.True(plate > 0);
+            Assert.Equal("粤B54321", new Orders().GetDataByID(loadingPlate).Rows[0]["CarCode"]);
+            Assert.Equal(0, none);
+            Assert.Equal(new[] { "请输入车牌号！" }, m.Messages);
+        }
+
+        [Fact]
         public void LoadSetingInsertsThenUpdatesRequiredFieldsAndTemplates()
         {
             main.LoadSeting(@"{""OrderMust"":{""UserID"":42,""ReMark"":""OrderCode""},""PrintTem"":[{""ID"":7,""UserID"":42,""Title"":""默认"",""pType"":0,""isDefault"":1},{""ID"":8,""Title"":""回单"",""pType"":1}]}");

@@ -249,7 +249,7 @@ namespace wuliu
 
             // 代收货款 是否垫付处理
             curContent = curContent.Replace("\"{$isAgentFee}\"",
-                            "\"" + (Text.ToDecimal(OrdersTable.Rows[n]["AgentFee"])>=0 && 
+                            "\"" + (Text.ToDecimal(OrdersTable.Rows[n]["AgentFee"])>0 && 
                             Text.ToDecimal(OrdersTable.Rows[n]["iscontrol"]) == 0 ? "代收货款" : "") + "\"");
 
             // 购物款大写

@@ -326,7 +326,7 @@ namespace wuliu
                 decimal PickPay = MyToDecimal(getValue(jobject.GetValue("PickPay")));
                 decimal BackPay = MyToDecimal(getValue(jobject.GetValue("BackPay")));
                 string Salesman = getValue(jobject.GetValue("Salesman"));
-                string SalesmanTel = "";
+                string Operator = "";
 
                 string ReMark = getValue(jobject.GetValue("ReMark"));
                 int BackBill = MyToInt32(getValue(jobject.GetValue("BackBill")));
@@ -334,46 +334,46 @@ namespace wuliu
                 int Checked = MyToInt32(getValue(jobject.GetValue("Checked")));
 
                 //多货物
-                string ProductNames = "";
+                string Checker = "";
                 string ProductName1 = getValue(jobject.GetValue("ProductName1"));
                 string Package1 = getValue(jobject.GetValue("Package1"));
-                int Quantitys = 0;
-                if (ProductName1 != "") Quantitys = MyToInt32(getValue(jobject.GetValue("Quantity1")));
+                int Quantity1 = 0;
+                if (ProductName1 != "") Quantity1 = MyToInt32(getValue(jobject.GetValue("Quantity1")));
                 string QuantityUnits1 = getValue(jobject.GetValue("QuantityUnits1"));
-                decimal Weights = MyToDecimal(getValue(jobject.GetValue("Weight1")));
+                decimal Weight1 = MyToDecimal(getValue(jobject.GetValue("Weight1")));
                 string Volume1 = getValue(jobject.GetValue("Volume1"));
                 string Units1 = getValue(jobject.GetValue("Units1"));
-                decimal ProductPrices = MyToDecimal(getValue(jobject.GetValue("ProductPrice1")));
+                decimal ProductPrice1 = MyToDecimal(getValue(jobject.GetValue("ProductPrice1")));
 
                 string ProductName2 = getValue(jobject.GetValue("ProductName2"));
                 string Package2 = getValue(jobject.GetValue("Package2"));
-                int Quantityss = 0;
-                if (ProductName2 != "") Quantityss = MyToInt32(getValue(jobject.GetValue("Quantity2")));
+                int Quantity2 = 0;
+                if (ProductName2 != "") Quantity2 = MyToInt32(getValue(jobject.GetValue("Quantity2")));
                 string QuantityUnits2 = getValue(jobject.GetValue("QuantityUnits2"));
-                decimal Weightss = MyToDecimal(getValue(jobject.GetValue("Weight2")));
+                decimal Weight2 = MyToDecimal(getValue(jobject.GetValue("Weight2")));
                 string Volume2 = getValue(jobject.GetValue("Volume2"));
                 string Units2 = getValue(jobject.GetValue("Units2"));
-                decimal ProductPricess = MyToDecimal(getValue(jobject.GetValue("ProductPrice2")));
+                decimal ProductPrice2 = MyToDecimal(getValue(jobject.GetValue("ProductPrice2")));
 
                 string ProductName3 = getValue(jobject.GetValue("ProductName3"));
                 string Package3 = getValue(jobject.GetValue("Package3"));
-                int Quantitysss = 0;
-                if (ProductName3 != "") Quantitysss = MyToInt32(getValue(jobject.GetValue("Quantity3")));
+                int Quantity3 = 0;
+                if (ProductName3 != "") Quantity3 = MyToInt32(getValue(jobject.GetValue("Quantity3")));
                 string QuantityUnits3 = getValue(jobject.GetValue("QuantityUnits3"));
-                decimal Weightsss = MyToDecimal(getValue(jobject.GetValue("Weight3")));
+                decimal Weight3 = MyToDecimal(getValue(jobject.GetValue("Weight3")));
                 string Volume3 = getValue(jobject.GetValue("Volume3"));
                 string Units3 = getValue(jobject.GetValue("Units3"));
-                decimal ProductPricesss = MyToDecimal(getValue(jobject.GetValue("ProductPrice3")));
+                decimal ProductPrice3 = MyToDecimal(getValue(jobject.GetValue("ProductPrice3")));
 
                 string ProductName4 = getValue(jobject.GetValue("ProductName4"));
                 string Package4 = getValue(jobject.GetValue("Package4"));
-                int Quantitysssss = 0;
-                if (ProductName4 != "") Quantitysssss = MyToInt32(getValue(jobject.GetValue("Quantity4")));
+                int Quantity4 = 0;
+                if (ProductName4 != "") Quantity4 = MyToInt32(getValue(jobject.GetValue("Quantity4")));
                 string QuantityUnits4 = getValue(jobject.GetValue("QuantityUnits4"));
-                decimal Weightssss = MyToDecimal(getValue(jobject.GetValue("Weight4")));
+                decimal Weight4 = MyToDecimal(getValue(jobject.GetValue("Weight4")));
                 string Volume4 = getValue(jobject.GetValue("Volume4"));
                 string Units4 = getValue(jobject.GetValue("Units4"));
-                decimal ProductPricessss = MyToDecimal(getValue(jobject.GetValue("ProductPrice4")));
+                decimal ProductPrice4 = MyToDecimal(getValue(jobject.GetValue("ProductPrice4")));
 
                 int TotalQuantity = MyToInt32(getValue(jobject.GetValue("TotalQuantity")));
                 decimal TotalWeight = MyToDecimal(getValue(jobject.GetValue("TotalWeight")));
@@ -397,23 +397,23 @@ namespace wuliu
                 if (Num3 != "") Num3 = decimal.Round(MyToDecimal(Num3), 2) + "";
                 if (Num4 != "") Num4 = decimal.Round(MyToDecimal(Num4), 2) + "";
 
-                decimal InsuranceFees = MyToDecimal(getValue(jobject.GetValue("InsuranceFee1")));
-                decimal InsuranceFeesss = MyToDecimal(getValue(jobject.GetValue("InsuranceFee2")));
-                decimal InsuranceFeessss = MyToDecimal(getValue(jobject.GetValue("InsuranceFee3")));
-                decimal InsuranceFeesssss = MyToDecimal(getValue(jobject.GetValue("InsuranceFee4")));
-                decimal InsuranceFeessssss = MyToDecimal(getValue(jobject.GetValue("InsuranceFee5")));
+                decimal InsuranceFee1 = MyToDecimal(getValue(jobject.GetValue("InsuranceFee1")));
+                decimal InsuranceFee2 = MyToDecimal(getValue(jobject.GetValue("InsuranceFee2")));
+                decimal InsuranceFee3 = MyToDecimal(getValue(jobject.GetValue("InsuranceFee3")));
+                decimal InsuranceFee4 = MyToDecimal(getValue(jobject.GetValue("InsuranceFee4")));
+                decimal InsuranceFee5 = MyToDecimal(getValue(jobject.GetValue("InsuranceFee5")));
 
-                decimal PremiumRates = MyToDecimal(getValue(jobject.GetValue("PremiumRate1")));
-                decimal PremiumRatesss = MyToDecimal(getValue(jobject.GetValue("PremiumRate2")));
-                decimal PremiumRatessss = MyToDecimal(getValue(jobject.GetValue("PremiumRate3")));
-                decimal PremiumRatesssss = MyToDecimal(getValue(jobject.GetValue("PremiumRate4")));
-                decimal PremiumRatessssss = MyToDecimal(getValue(jobject.GetValue("PremiumRate5")));
+                decimal PremiumRate1 = MyToDecimal(getValue(jobject.GetValue("PremiumRate1")));
+                decimal PremiumRate2 = MyToDecimal(getValue(jobject.GetValue("PremiumRate2")));
+                decimal PremiumRate3 = MyToDecimal(getValue(jobject.GetValue("PremiumRate3")));
+                decimal PremiumRate4 = MyToDecimal(getValue(jobject.GetValue("PremiumRate4")));
+                decimal PremiumRate5 = MyToDecimal(getValue(jobject.GetValue("PremiumRate5")));
 
-                string ProduRemarks = getValue(jobject.GetValue("ProduRemark1"));
-                string ProduRemarksss = getValue(jobject.GetValue("ProduRemark2"));
-                string ProduRemarkssss = getValue(jobject.GetValue("ProduRemark3"));
-                string ProduRemarksssss = getValue(jobject.GetValue("ProduRemark4"));
-                string ProduRemarksssssss = getValue(jobject.GetValue("ProduRemark5"));
+                string ProduRemark1 = getValue(jobject.GetValue("ProduRemark1"));
+                string ProduRemark2 = getValue(jobject.GetValue("ProduRemark2"));
+                string ProduRemark3 = getValue(jobject.GetValue("ProduRemark3"));
+                string ProduRemark4 = getValue(jobject.GetValue("ProduRemark4"));
+                string ProduRemark5 = getValue(jobject.GetValue("ProduRemark5"));
 
                 int ClassID = MyToInt32(getValue(jobject.GetValue("ClassID")));
                 int ClassID1 = MyToInt32(getValue(jobject.GetValue("ClassID1")));
@@ -533,7 +533,7 @@ namespace wuliu
                 }
                 if (getMust("Quantity"))
                 {
-                    if ((ProductName != "" && Quantity == 0) || (ProductName1 != "" && Quantitys == 0) || (ProductName2 != "" && Quantityss == 0) || (ProductName3 != "" && Quantitysss == 0) || (ProductName4 != "" && Quantitysssss == 0))
+                    if ((ProductName != "" && Quantity == 0) || (ProductName1 != "" && Quantity1 == 0) || (ProductName2 != "" && Quantity2 == 0) || (ProductName3 != "" && Quantity3 == 0) || (ProductName4 != "" && Quantity4 == 0))
                     {
                         backInt = WriteErrMsg("", "请输入计费数量！", "");
                         return 0;
@@ -552,7 +552,7 @@ namespace wuliu
                 if (backInt == 0)
                 {
                     Orders o = new Orders();
-                    return o.Add(OrderCode, PrintCode, xuhao, LoginUserID, BackDate, SendDate, ProductName, Package, Quantity, Weight, Volume, Units, ProductPrice, Origin, Destination, ConsignerUnit, Consigner, ConsignerTel, ConsignerPhone, ConsignerAddress, RecipientUnit, Recipient, RecipientTel, RecipientPhone, RecipientAddress, InsuranceFee, PremiumRate, MainFare, PackageFee, AgentFee, AgentFeeType, ReAgentFee, SendFee, PayType, NowPay, PickPay, BackPay, TotalFee, Salesman, SalesmanTel, ReMark, PickType, PickUp, PickUpFee, BackBill, BillQuantity, Checked, ProductNames, ProductName1, Package1, Quantitys, Weights, Volume1, Units1, ProductPrices, ProductName2, Package2, Quantityss, Weightss, Volume2, Units2, ProductPricess, ProductName3, Package3, Quantitysss, Weightsss, Volume3, Units3, ProductPricesss, ProductName4, Package4, Quantitysssss, Weightssss, Volume4, Units4, ProductPricessss, TotalQuantity, TotalWeight, TotalVolume, isControl, PerPrice, PerPrice1, PerPrice2, PerPrice3, PerPrice4, QuantityUnits, QuantityUnits1, QuantityUnits2, QuantityUnits3, QuantityUnits4, Num, Num1, Num2, Num3, Num4, InsuranceFees, InsuranceFeesss, InsuranceFeessss, InsuranceFeesssss, InsuranceFeessssss, PremiumRates, PremiumRatesss, PremiumRatessss, PremiumRatesssss, PremiumRatessssss, ProduRemarks, ProduRemarksss, ProduRemarkssss, ProduRemarksssss, ProduRemarksssssss, Driver, TelPhone, CarCode, CompanyName, CompanyNameTel, ClassID, ClassID1, ClassID2, ClassID3, ClassID4, BankName, BankTrueName, BankCode, TPrice, TPricehasPay, obj);
+                    return o.Add(OrderCode, PrintCode, xuhao, LoginUserID, BackDate, SendDate, ProductName, Package, Quantity, Weight, Volume, Units, ProductPrice, Origin, Destination, ConsignerUnit, Consigner, ConsignerTel, ConsignerPhone, ConsignerAddress, RecipientUnit, Recipient, RecipientTel, RecipientPhone, RecipientAddress, InsuranceFee, PremiumRate, MainFare, PackageFee, AgentFee, AgentFeeType, ReAgentFee, SendFee, PayType, NowPay, PickPay, BackPay, TotalFee, Salesman, Operator, ReMark, PickType, PickUp, PickUpFee, BackBill, BillQuantity, Checked, Checker, ProductName1, Package1, Quantity1, Weight1, Volume1, Units1, ProductPrice1, ProductName2, Package2, Quantity2, Weight2, Volume2, Units2, ProductPrice2, ProductName3, Package3, Quantity3, Weight3, Volume3, Units3, ProductPrice3, ProductName4, Package4, Quantity4, Weight4, Volume4, Units4, ProductPrice4, TotalQuantity, TotalWeight, TotalVolume, isControl, PerPrice, PerPrice1, PerPrice2, PerPrice3, PerPrice4, QuantityUnits, QuantityUnits1, QuantityUnits2, QuantityUnits3, QuantityUnits4, Num, Num1, Num2, Num3, Num4, InsuranceFee1, InsuranceFee2, InsuranceFee3, InsuranceFee4, InsuranceFee5, PremiumRate1, PremiumRate2, PremiumRate3, PremiumRate4, PremiumRate5, ProduRemark1, ProduRemark2, ProduRemark3, ProduRemark4, ProduRemark5, Driver, TelPhone, CarCode, CompanyName, CompanyNameTel, ClassID, ClassID1, ClassID2, ClassID3, ClassID4, BankName, BankTrueName, BankCode, TPrice, TPricehasPay, obj);
                 }
                 return 0;
             }

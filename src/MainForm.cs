@@ -114,9 +114,7 @@ namespace wuliu
                 webBrowser1.Document.InvokeScript("UpLoadOrder", new object[] { arg });
             else
             {
-                MyInvokeScript fun = new MyInvokeScript(this.InvokeScript);
-                object[] args = new object[1] { arg };
-                this.Invoke(fun, args);
+                this.Invoke(new MyInvokeScript(this.InvokeScript), new object[] { arg });
 
             }
         }
@@ -138,7 +136,7 @@ namespace wuliu
         public void LocalOrder()
         {
             OrderListForm OrderListForm1 = new OrderListForm();
-            OrderListForm1.ShowDialog((MainForm)this);
+            OrderListForm1.ShowDialog(this);
         }
 
         /// <summary>
@@ -214,11 +212,11 @@ namespace wuliu
         {
             JObject jobject = JObject.Parse(json);
             //必填项
-            JObject its = (JObject)jobject.GetValue("OrderMust");
-            if (its != null)
+            JObject orderMust = (JObject)jobject.GetValue("OrderMust");
+            if (orderMust != null)
             {
-                string Remark = getValue(its.GetValue("ReMark"));
-                int uid = MyToInt32(getValue(its.GetValue("UserID")));
+                string Remark = getValue(orderMust.GetValue("ReMark"));
+                int uid = MyToInt32(getValue(orderMust.GetValue("UserID")));
                 if (conn.ExecuteCount("SELECT COUNT(*) FROM [" + Conn.AppPrefix + "D_OrderMust] WHERE UserID=" + uid) == 0)
                 {
                     conn.Execute("INSERT INTO [" + Conn.AppPrefix + "D_OrderMust](UserID,ReMark) VALUES(" + uid + ",@ReMark)", new IDbDataParameter[] { (conn.CreateParameter("@ReMark", DbType.String, Remark)) });
@@ -231,33 +229,33 @@ namespace wuliu
                 _remark = "";
             }
             //打印模板
-            JArray its1 = (JArray)jobject.GetValue("PrintTem");
-            if (its1 != null)
+            JArray printTems = (JArray)jobject.GetValue("PrintTem");
+            if (printTems != null)
             {
-                for (int i = 0; i < its1.Count; i++)
+                for (int i = 0; i < printTems.Count; i++)
                 {
                     try
                     {
                         IDbDataParameter[] parameters ={
-                                                  (conn.CreateParameter("@Title",           DbType.String,        getValue(((JObject)its1[i]).GetValue("Title"))))
-                              ,(conn.CreateParameter("@TemContent",    DbType.String,        getValue(((JObject)its1[i]).GetValue("TemContent"))))
-                              ,(conn.CreateParameter("@ImgPath",          DbType.String,        getValue(((JObject)its1[i]).GetValue("ImgPath"))))
-                              ,(conn.CreateParameter("@PrintField",     DbType.String,        getValue(((JObject)its1[i]).GetValue("PrintField"))))
+                                                  (conn.CreateParameter("@Title",           DbType.String,        getValue(((JObject)printTems[i]).GetValue("Title"))))
+                              ,(conn.CreateParameter("@TemContent",    DbType.String,        getValue(((JObject)printTems[i]).GetValue("TemContent"))))
+                              ,(conn.CreateParameter("@ImgPath",          DbType.String,        getValue(((JObject)printTems[i]).GetValue("ImgPath"))))
+                              ,(conn.CreateParameter("@PrintField",     DbType.String,        getValue(((JObject)printTems[i]).GetValue("PrintField"))))
 
-                              ,(conn.CreateParameter("@ImgPath1",          DbType.String,        getValue(((JObject)its1[i]).GetValue("ImgPath1"))))
-                              ,(conn.CreateParameter("@ImgPath2",          DbType.String,        getValue(((JObject)its1[i]).GetValue("ImgPath2"))))
-                              ,(conn.CreateParameter("@ImgPath3",          DbType.String,        getValue(((JObject)its1[i]).GetValue("ImgPath3"))))
-                              ,(conn.CreateParameter("@ImgPath4",          DbType.String,        getValue(((JObject)its1[i]).GetValue("ImgPath4"))))
+                              ,(conn.CreateParameter("@ImgPath1",          DbType.String,        getValue(((JObject)printTems[i]).GetValue("ImgPath1"))))
+                              ,(conn.CreateParameter("@ImgPath2",          DbType.String,        getValue(((JObject)printTems[i]).GetValue("ImgPath2"))))
+                              ,(conn.CreateParameter("@ImgPath3",          DbType.String,        getValue(((JObject)printTems[i]).GetValue("ImgPath3"))))
+                              ,(conn.CreateParameter("@ImgPath4",          DbType.String,        getValue(((JObject)printTems[i]).GetValue("ImgPath4"))))
                                         };
 
-                        int ID = MyToInt32(getValue(((JObject)its1[i]).GetValue("ID")));
-                        int UserID = MyToInt32(getValue(((JObject)its1[i]).GetValue("UserID")));
-                        int isDefault = MyToInt32(getValue(((JObject)its1[i]).GetValue("isDefault")));
-                        int Height = MyToInt32(getValue(((JObject)its1[i]).GetValue("Height")));
-                        int Width = MyToInt32(getValue(((JObject)its1[i]).GetValue("Width")));
-                        int pType = MyToInt32(getValue(((JObject)its1[i]).GetValue("pType")));
-                        int pNum = MyToInt32(getValue(((JObject)its1[i]).GetValue("pNum")));
-                        int isPrintBack = MyToInt32(getValue(((JObject)its1[i]).GetValue("isPrintBack")));
+                        int ID = MyToInt32(getValue(((JObject)printTems[i]).GetValue("ID")));
+                        int UserID = MyToInt32(getValue(((JObject)printTems[i]).GetValue("UserID")));
+                        int isDefault = MyToInt32(getValue(((JObject)printTems[i]).GetValue("isDefault")));
+                        int Height = MyToInt32(getValue(((JObject)printTems[i]).GetValue("Height")));
+                        int Width = MyToInt32(getValue(((JObject)printTems[i]).GetValue("Width")));
+                        int pType = MyToInt32(getValue(((JObject)printTems[i]).GetValue("pType")));
+                        int pNum = MyToInt32(getValue(((JObject)printTems[i]).GetValue("pNum")));
+                        int isPrintBack = MyToInt32(getValue(((JObject)printTems[i]).GetValue("isPrintBack")));
                         string sql = "INSERT INTO [" + Conn.AppPrefix + "D_PrintTem](ID,UserID, Title, TemContent,ImgPath,PrintField,ImgPath1,ImgPath2,ImgPath3,ImgPath4,isDefault,Height,Width,pType,pNum,isPrintBack) VALUES(" + ID + "," + UserID + ", @Title, @TemContent,@ImgPath,@PrintField,@ImgPath1,@ImgPath2,@ImgPath3,@ImgPath4," + isDefault + "," + Height + "," + Width + "," + pType + "," + pNum + "," + isPrintBack + ")";
                         if (conn.ExecuteCount("SELECT COUNT(*) FROM [" + Conn.AppPrefix + "D_PrintTem] WHERE ID=" + ID) > 0)
                         {
@@ -599,17 +597,17 @@ namespace wuliu
         /// <returns></returns>
         protected decimal MyToDecimal(object str)
         {
-            decimal backInt = 0;
+            decimal backDecimal = 0;
 
             try
             {
-                backInt = Convert.ToDecimal(str);
+                backDecimal = Convert.ToDecimal(str);
             }
             catch
             {
 
             }
-            return backInt;
+            return backDecimal;
         }
 
         /// <summary>
@@ -621,7 +619,7 @@ namespace wuliu
         {
             if (Remark != "")
             {
-                string[] Remarks = ((string)Remark).Split(',');
+                string[] Remarks = Remark.Split(',');
                 for (int i = 0; i < Remarks.Length; i++)
                 {
                     if (Remarks[i].ToString().Trim().ToLower() == f.ToLower())
@@ -643,7 +641,7 @@ namespace wuliu
         {
             if (Remark != "")
             {
-                string[] Remarks = ((string)Remark).Split(',');
+                string[] Remarks = Remark.Split(',');
                 for (int i = 0; i < Remarks.Length; i++)
                 {
                     if (Remarks[i].ToString().Trim().ToLower() == f.ToLower())
@@ -663,7 +661,7 @@ namespace wuliu
                 DataTable dt = conn.GetDataTable("SELECT TOP 1 ReMark FROM [" + Conn.AppPrefix + "D_OrderMust]");
                 if (dt.Rows.Count == 0) return "";
                 _remark = dt.Rows[0]["ReMark"].ToString();
-                return (string)_remark;
+                return _remark;
             }
         }
 
@@ -679,6 +677,4 @@ namespace wuliu
             return 1;
         }
     }
-
-    //文件结束
 }

@@ -46,21 +46,12 @@ namespace wuliu
             DataTable OrdersTable = this.OrderTable;
             // Only the first order row (index 0) is printed. Extra rows in OrderTable are ignored.
             int n = 0;
-            string Content = "";
-            string js = "";
 
             // 获得模板内容
             string curContent = PrintTemTable.Rows[0]["TemContent"].ToString();
-            // Content keeps the unfilled template, and curContent is the copy that the
-            // replacements work on.
-            Content = curContent;
-            js = curContent;
 
             // 计算产品数量
             int productCount = Text.ToInt32(OrdersTable.Rows[n]["num"]) + Text.ToInt32(OrdersTable.Rows[n]["num1"]) + Text.ToInt32(OrdersTable.Rows[n]["num2"]) + Text.ToInt32(OrdersTable.Rows[n]["num3"]) + Text.ToInt32(OrdersTable.Rows[n]["num4"]);
-            // Filling starts again from the raw template, so all replacements below build on a
-            // single chain.
-            curContent = Content;
             // Each column fills the placeholder "{$ColumnName}" with its surrounding double
             // quotes. The column name is used exactly as the data source returns it, and string
             // Replace is case-sensitive, so the template's casing must match. Only the branch test
@@ -330,13 +321,11 @@ namespace wuliu
 
             // 数字大写统计和处理-------结束-------------
 
-            js = curContent;
-
             // Every filled page ends with LODOP.NEWPAGEA(), so scripts from several orders can be
             // joined and each order starts a new print page.
-            js += "LODOP.NEWPAGEA();\n";
+            curContent += "LODOP.NEWPAGEA();\n";
 
-            return js;
+            return curContent;
         }
 
         /// <summary>
@@ -433,7 +422,7 @@ namespace wuliu
             if (k < 0)
                 return "零";
             // Exactly one character is read. Each decimal digit maps to its capital numeral.
-            switch (fee.Substring(k, 1).ToString())
+            switch (fee.Substring(k, 1))
             {
                 case "0": return "零";
                 case "1": return "壹";
